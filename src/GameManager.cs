@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// Drives a single run: tracks score, speed and kills, counts down power-ups and revive, updates
