@@ -6,12 +6,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Base of every test: an empty engine, a fresh save folder and a seeded Random; a test fails if a
-/// script threw.
+/// Base of every test: an empty engine, a fresh save folder and a seeded Random, the host's commands, and
+/// a failure if a script threw.
 /// </summary>
 public abstract class Play : IDisposable
 {
     protected readonly string saveFolder = Path.Combine(Path.GetTempPath(), "runner-tests-" + Guid.NewGuid().ToString("N"));
+    readonly StringWriter output = new StringWriter();
+    protected Host host;
 
     protected Play()
     {
@@ -27,5 +29,44 @@ public abstract class Play : IDisposable
         Engine.Reset();
         Directory.Delete(saveFolder, true);
         Assert.Equal(0, exceptions);
+    }
+
+    /// <summary>Starts the host: Intro, then Camp after the intro's 3 s.</summary>
+    protected string Boot()
+    {
+        host = new Host(output);
+        host.Start();
+        return Do("wait 3.5");
+    }
+
+    /// <summary>Boots, launches a run, closes the tutorial and waits until the runner is ready.</summary>
+    protected void StartRun()
+    {
+        Boot();
+        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Assert.True(Player.readyToStart);
+    }
+
+    /// <summary>Carries out host commands; returns what they printed.</summary>
+    protected string Do(params string[] commands)
+    {
+        int start = output.ToString().Length;
+        foreach (string command in commands) host.Execute(command);
+        return output.ToString().Substring(start);
+    }
+
+    protected static T Find<T>(string name) => GameObject.Find(name).GetComponent<T>();
+    protected static DataManager Data => Find<DataManager>("DataManager");
+    protected static GameManager Game => Find<GameManager>("GameManager");
+    protected static PlayerManager Player => Find<PlayerManager>("Player");
+
+    /// <summary>A tagged object with a 1.5 x 2 x 1 box standing on the road at (x, z).</summary>
+    protected static GameObject Place(string tag, float x, float z, int layer = 0, GameObject parent = null)
+    {
+        GameObject go = Scenes.Make(tag, parent, true, tag, layer, new Vector3(x, 0, z));
+        BoxCollider box = go.AddComponent<BoxCollider>();
+        box.center = new Vector3(0, 1, 0);
+        box.size = new Vector3(1.5f, 2, 1);
+        return go;
     }
 }
