@@ -11,12 +11,17 @@ using UnityEngine.UI;
 public class Host
 {
     readonly TextWriter output;
+    bool loaded;
 
     public Host(TextWriter output)
     {
         this.output = output;
         Scenes.Register();
-        Engine.SceneLoaded += name => output.WriteLine("scene " + name);
+        Engine.SceneLoaded += name =>
+        {
+            output.WriteLine("scene " + name);
+            loaded = true;
+        };
     }
 
     public void Start() => Engine.Load("Intro");
@@ -55,7 +60,7 @@ public class Host
         else
         {
             Engine.Run(button.onClick.Invoke);
-            Engine.Step();
+            Frame();
         }
     }
 
@@ -67,7 +72,7 @@ public class Host
         else
         {
             Engine.Run(() => slider.value = float.Parse(words[1], CultureInfo.InvariantCulture));
-            Engine.Step();
+            Frame();
         }
     }
 
@@ -91,9 +96,17 @@ public class Host
         foreach (var (position, phase) in new[] { (start, TouchPhase.Began), (start + move, TouchPhase.Moved), (start + move, TouchPhase.Ended) })
         {
             Input.touches = new[] { new Touch { position = position, phase = phase } };
-            Engine.Step();
+            Frame();
         }
         Input.touches = new Touch[0];
+    }
+
+    /// <summary>Plays a frame, and the first frame of a scene that it loads, as the player sees no scene before that.</summary>
+    void Frame()
+    {
+        loaded = false;
+        Engine.Step();
+        if (loaded) Engine.Step();
     }
 
     void Show()

@@ -34,7 +34,7 @@ public class BootTests : Play
     public void Job12_LaunchRun_LoadsRunWithTheTutorialThenTheRunnerMoves()
     {
         Boot();
-        string shown = Do("tap LaunchRun", "wait 0.1", "show");
+        string shown = Do("tap LaunchRun", "show");
         Assert.Contains("scene Run", shown);
         Assert.Contains("HudManager/tutorialWindow/TutorialOff: ready", shown);
         Assert.Equal(0, Time.timeScale);
