@@ -160,6 +160,7 @@ public static class Scenes
         pm.hudManager = hud;
         pm.roadManager = rm;
         pm.camera = camera;
+        pm.controlManager = control;
 
         gm.hudManager = hud;
         gm.playerManager = pm;

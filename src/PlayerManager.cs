@@ -14,6 +14,7 @@ public class PlayerManager : MonoBehaviour
     public PlayerManager playerManager;
     public HudManager hudManager;
     public RoadManager roadManager;
+    public ControlManager controlManager;
     public string playerName;
     public GameObject self;
     public GameObject player;
@@ -129,6 +130,10 @@ public class PlayerManager : MonoBehaviour
     /// </summary>
     void Update()
     {
+        if (controlManager.SwipeLeft) LeftButton();
+        if (controlManager.SwipeRight) RightButton();
+        if (controlManager.SwipeUp) JumpButton();
+        if (controlManager.SwipeDown) SlideButton();
         if (death == false && readyToStart == true)
         {
             // Forward speed comes from GameManager and is scaled by deltaTime, so the distance
