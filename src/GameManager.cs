@@ -298,8 +298,7 @@ public class GameManager : MonoBehaviour
         // twice as long in real time.
         Time.timeScale = .5f;
         hudManager.waterUI.SetActive(true);
-        // waterTimer is 0 until WaterOff sets it to 15, so the bar maximum is only correct from
-        // the second use on.
+        waterTimer = 15;
         hudManager.waterBar.maxValue = waterTimer;
         playerManager.footStep.GetComponent<AudioSource>().pitch = 0.8f;
         // One water is spent on each use; WaterOff offers another only while some remain.
