@@ -68,11 +68,11 @@ public static class Scenes
             Closable(cm, window, camp);
         foreach (string hidden in new[] { "characterTwo", "characterRed", "weaponSmg", "weaponShotgun", "weaponRifle" })
             typeof(CampManager).GetField(hidden).SetValue(cm, Make(hidden, camp, false));
-        cm.adRequestWindowPanel = Make("adRequestWindowPanel", camp, false);
+        cm.adRequestWindowPanel = Closable(cm, "adRequestWindowPanel", camp);
         Bind(Make("ShowAd", Make("AdRequestWindow", cm.adRequestWindowPanel)).AddComponent<Button>(), cm.ShowAd);
         cm.adRewardWindowPanel = Make("adRewardWindowPanel", camp, false);
         Bind(Make("TakeAdReward", cm.adRewardWindowPanel).AddComponent<Button>(), cm.TakeAdReward);
-        Widgets(cm, camp);
+        Widgets(cm, field => field.StartsWith("market") ? cm.marketWindow : camp);
 
         var handlers = new Dictionary<Button, UnityAction>
         {
@@ -197,7 +197,7 @@ public static class Scenes
         hud.waterIcon = Make("waterIcon", hud.water).AddComponent<Image>();
         hud.waterUI = Make("waterUI", hudObject, false);
         hud.waterBar = Make("waterBar", hud.waterUI).AddComponent<Slider>();
-        Widgets(hud, hudObject);
+        Widgets(hud, field => hudObject);
         hud.playerScoreText.text = hud.playerCrateText.text = "0";
         Bind(Make("LeftButton", hudObject).AddComponent<Button>(), pm.LeftButton);
         Bind(Make("RightButton", hudObject).AddComponent<Button>(), pm.RightButton);
@@ -266,13 +266,14 @@ public static class Scenes
     }
 
     /// <summary>
-    /// Gives each unset UI field of a manager its own child widget named after the field.
+    /// Gives each unset UI field of a manager its own widget named after the field, under the parent given for that name.
     /// </summary>
-    static void Widgets(MonoBehaviour manager, GameObject parent)
+    static void Widgets(MonoBehaviour manager, Func<string, GameObject> parentOf)
     {
         foreach (FieldInfo field in manager.GetType().GetFields())
         {
             if (field.GetValue(manager) != null) continue;
+            GameObject parent = parentOf(field.Name);
             if (field.FieldType == typeof(GameObject)) field.SetValue(manager, Make(field.Name, parent));
             else if (field.FieldType == typeof(Text)) field.SetValue(manager, Make(field.Name, parent).AddComponent<Text>());
             else if (field.FieldType == typeof(Image)) field.SetValue(manager, Make(field.Name, parent).AddComponent<Image>());
@@ -282,11 +283,12 @@ public static class Scenes
     }
 
     /// <summary>A hidden window of the camp with a Close button that hides it again.</summary>
-    static void Closable(CampManager cm, string name, GameObject parent)
+    static GameObject Closable(CampManager cm, string name, GameObject parent)
     {
         GameObject window = Make(name, parent, false);
         Bind(Make("Close", window).AddComponent<Button>(), () => window.SetActive(false));
         typeof(CampManager).GetField(name).SetValue(cm, window);
+        return window;
     }
 
     static Button Bind(Button button, UnityAction handler)

@@ -12,7 +12,7 @@ public class BootTests : Play
         Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
         Assert.Contains("CampManager/playerBestScore: 0", shown);
         Assert.Contains("CampManager/contractCrate: collect 50 crates in one run", shown);
-        Assert.Contains("CampManager/marketWaterBuyButton: locked", shown);
+        Assert.Contains("CampManager/marketWindow/marketWaterBuyButton: locked", shown);
     }
 
     [Fact]
@@ -27,7 +27,7 @@ public class BootTests : Play
         string shown = Boot() + Do("show");
 
         Assert.Contains("CampManager/playerCrate: 1500", shown);
-        Assert.Contains("CampManager/marketWaterBuyButton: ready", shown);
+        Assert.Contains("CampManager/marketWindow/marketWaterBuyButton: ready", shown);
     }
 
     [Fact]
