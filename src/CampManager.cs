@@ -150,6 +150,7 @@ public class CampManager : MonoBehaviour
 	public void ResetData()
 	{
 		dataManager.Reset();
+		UpdateDataCamp();
 	}
 	#region Scene
 	/// <summary>
