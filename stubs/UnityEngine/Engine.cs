@@ -21,7 +21,6 @@ namespace UnityEngine
 
         /// <summary>How many exceptions the scripts have thrown.</summary>
         public static int Exceptions { get; private set; }
-        public static string Scene { get; private set; }
         public static event Action<string> SceneLoaded;
 
         internal static List<GameObject> Objects => objects;
@@ -60,7 +59,6 @@ namespace UnityEngine
             building = true;
             try { build(); }
             finally { building = false; }
-            Scene = name;
             SceneLoaded?.Invoke(name);
             foreach (GameObject go in objects.ToList())
                 if (go.activeInHierarchy) foreach (Behaviour b in go.components.OfType<Behaviour>().ToList()) Awake(b);
@@ -156,7 +154,7 @@ namespace UnityEngine
             touching.Clear();
             time = delta = 0;
             frame = 0;
-            pendingScene = Scene = null;
+            pendingScene = null;
             SceneLoaded = null;
             Exceptions = 0;
             Time.timeScale = 1;
@@ -183,7 +181,6 @@ namespace UnityEngine
             Run(() => more = co.routine.MoveNext());
             if (!more)
             {
-                co.done = true;
                 owner.coroutines.Remove(co);
                 return;
             }

@@ -131,7 +131,6 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1;
         public static float deltaTime => (float)Engine.delta;
         public static float time => (float)Engine.time;
-        public static int frameCount => Engine.frame;
     }
 
     public static class Application

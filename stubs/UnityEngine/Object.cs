@@ -259,8 +259,6 @@ namespace UnityEngine
             Engine.Advance(this, coroutine);
             return coroutine;
         }
-
-        public void StopAllCoroutines() => coroutines.Clear();
     }
 
     public class YieldInstruction { }
@@ -276,7 +274,6 @@ namespace UnityEngine
         internal IEnumerator routine;
         internal double resumeAt;
         internal int resumeFrame;
-        internal bool done;
     }
 
     [AttributeUsage(AttributeTargets.Field)]
