@@ -7,14 +7,6 @@ using Xunit;
 
 public class MenuRuleTests : Play
 {
-    static CampManager Camp => Find<CampManager>("CampManager");
-
-    static void Set(Action<DataManager> change)
-    {
-        change(Data);
-        Camp.UpdateDataCamp();
-    }
-
     static (int, int, int, int, int, int) Stock(DataManager d) =>
         (d.crate, d.marketWater, d.marketBox, d.reportToolbox, d.reportWeaponbox, d.marketMedikit);
 

@@ -9,14 +9,6 @@ public class MenuTests : Play
 {
     const string Hand = "Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 R Clavicle/Bip001 R UpperArm/Bip001 R Forearm/Bip001 R Hand/";
 
-    static CampManager Camp => Find<CampManager>("CampManager");
-
-    static void Set(Action<DataManager> change)
-    {
-        change(Data);
-        Camp.UpdateDataCamp();
-    }
-
     string SaveFile => File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat"));
 
     /// <summary>The raw value of one key in the save file.</summary>

@@ -59,6 +59,14 @@ public abstract class Play : IDisposable
     protected static DataManager Data => Find<DataManager>("DataManager");
     protected static GameManager Game => Find<GameManager>("GameManager");
     protected static PlayerManager Player => Find<PlayerManager>("Player");
+    protected static CampManager Camp => Find<CampManager>("CampManager");
+
+    /// <summary>Changes the profile, then refreshes the camp screen as the camp's handlers do.</summary>
+    protected static void Set(Action<DataManager> change)
+    {
+        change(Data);
+        Camp.UpdateDataCamp();
+    }
 
     /// <summary>A tagged object with a 1.5 x 2 x 1 box standing on the road at (x, z).</summary>
     protected static GameObject Place(string tag, float x, float z, int layer = 0, GameObject parent = null)
