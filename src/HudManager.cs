@@ -121,12 +121,12 @@ public class HudManager : MonoBehaviour
     {
         continueButton.SetActive(false);
         gameManager.pause = false;
+        AudioListener.volume = gameManager.dataManager.volume;
         // Time resumes only if the tutorial is closed; otherwise TutorialOff restores the time
         // scale.
         if (!tutorialWindow.activeSelf)
         {
             Time.timeScale = 1;
-            AudioListener.volume = 1;
         }
     }
 

@@ -95,13 +95,14 @@ public class RunTests : Play
     public void Job24_TutorialAndPause_DontShowAgainIsSavedAndPauseWaitsForContinue()
     {
         Boot();
-        Do("tap LaunchRun", "tap TutorialMessage", "tap TutorialMessage", "tap TutorialMessage");
+        Do("slide volume 0.3", "tap LaunchRun", "tap TutorialMessage", "tap TutorialMessage", "tap TutorialMessage");
         Assert.True(Data.tutorial);
         Assert.NotNull(Host.Active<Transform>("tutorialShowValid"));
         Assert.Contains("\"tutorial\":true", File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat")));
 
         Do("pause", "tap TutorialOff", "tap continueButton");
         Assert.Equal(0, Time.timeScale);
+        Assert.Equal(0.3f, AudioListener.volume);
         Do("tap TutorialOff", "wait 1.2", "pause");
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(0, AudioListener.volume);
@@ -110,6 +111,7 @@ public class RunTests : Play
         Assert.Equal(z, Player.transform.position.z);
         Do("tap continueButton", "wait 1");
         Assert.Equal(1, Time.timeScale);
+        Assert.Equal(0.3f, AudioListener.volume);
         Assert.True(Player.transform.position.z > z + 12);
 
         Place("Car", 2, Player.transform.position.z + 2);
