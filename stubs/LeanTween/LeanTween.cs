@@ -9,7 +9,6 @@ public enum LeanTweenType { linear, punch }
 
 public class LTDescr
 {
-    internal GameObject target;
     internal float duration, elapsed;
     internal LeanTweenType ease = LeanTweenType.linear;
     internal Func<Vector3> read;
@@ -79,7 +78,7 @@ public static class LeanTween
         Transform t = gameObject.transform;
         return Add(new LTDescr
         {
-            target = gameObject, duration = time, axes = new[] { false, true, false },
+            duration = time, axes = new[] { false, true, false },
             from = t.rotation.eulerAngles, to = new Vector3(0, to, 0),
             read = () => t.rotation.eulerAngles,
             write = e => t.rotation = Quaternion.Euler(e),
@@ -91,7 +90,7 @@ public static class LeanTween
         Transform t = gameObject.transform;
         return new LTDescr
         {
-            target = gameObject, duration = time, axes = new[] { x, y, z }, from = t.position, to = to,
+            duration = time, axes = new[] { x, y, z }, from = t.position, to = to,
             read = () => t.position,
             write = p => t.position = p,
         };
