@@ -12,7 +12,7 @@ public static class Scenes
 {
     public static readonly string[] Characters = { "Fox", "Two", "Red" };
     public static readonly string[] Weapons = { "Gun", "Smg", "Shotgun", "Rifle" };
-    const string Hand = "Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 R Clavicle/Bip001 R UpperArm/Bip001 R Forearm/Bip001 R Hand";
+    public const string Hand = "Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 R Clavicle/Bip001 R UpperArm/Bip001 R Forearm/Bip001 R Hand";
 
     public static void Register()
     {

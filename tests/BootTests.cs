@@ -21,10 +21,8 @@ public class BootTests : Play
         Boot();
         Data.crate = 1500;
         Data.Save();
-        Engine.Reset();
-        Application.persistentDataPath = saveFolder;
 
-        string shown = Boot() + Do("show");
+        string shown = Restart() + Do("show");
 
         Assert.Contains("CampManager/playerCrate: 1500", shown);
         Assert.Contains("CampManager/marketWindow/marketWaterBuyButton: ready", shown);

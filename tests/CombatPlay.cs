@@ -80,7 +80,6 @@ public abstract class CombatPlay : Play
     protected void Relaunch()
     {
         Assert.Contains("scene Camp", Do("wait 3"));
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
-        Assert.True(Player.readyToStart);
+        Launch();
     }
 }

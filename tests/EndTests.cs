@@ -1,12 +1,9 @@
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class EndTests : Play
 {
-    string Saved => File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat"));
-
     void CrashAhead(params string[] pickups)
     {
         float z = Player.transform.position.z;
@@ -18,8 +15,7 @@ public class EndTests : Play
     public void Job19_ReviveOrEnd_AMedikitReloadsTheRunFromItsSnapshotThenTheRunEnds()
     {
         Boot();
-        Data.crate = 2000;
-        Find<CampManager>("CampManager").UpdateDataCamp();
+        Set(d => d.crate = 2000);
         Do("tap marketMedikitBuyButton", "tap LaunchRun", "tap TutorialOff", "wait 1.2");
         Game.playerRunScoreDifficulty = 1490;
         CrashAhead("Crate2", "Crate1");
@@ -41,7 +37,7 @@ public class EndTests : Play
         Assert.Contains("scene Camp", Do("wait 2"));
         Assert.Equal((120, 12), (Data.bestScore, Data.crate));
         Assert.False(Data.revive);
-        Assert.Contains("\"bestScore\":120,\"crate\":12,\"revive\":false", Saved);
+        Assert.Contains("\"bestScore\":120,\"crate\":12,\"revive\":false", SaveFile);
     }
 
     [Fact]
@@ -49,7 +45,7 @@ public class EndTests : Play
     {
         Boot();
         Data.bestScore = 60;
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Launch();
         CrashAhead("Crate2", "Crate2");
         Do("wait 1");
         Assert.Null(Host.Active<Button>("reviveButton"));
@@ -57,11 +53,11 @@ public class EndTests : Play
         Assert.Equal((100, 10), (Data.bestScore, Data.crate));
         Assert.Contains("CampManager/playerBestScore: 100", Do("show"));
 
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Launch();
         CrashAhead("Crate1");
         Do("wait 3");
         Assert.Equal((100, 12), (Data.bestScore, Data.crate));
-        Assert.Contains("\"bestScore\":100,\"crate\":12", Saved);
+        Assert.Contains("\"bestScore\":100,\"crate\":12", SaveFile);
     }
 
     [Fact]
@@ -72,7 +68,7 @@ public class EndTests : Play
         Data.contractZombi = 2;
         Data.contractSoldier = 1;
         Data.reportZombi = 249;
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Launch();
         float z = Player.transform.position.z;
         Place("EnergyDrink", 2, z + 3);
         Place("Zombi", 2, z + 5);
@@ -94,7 +90,7 @@ public class EndTests : Play
         Do("wait 1");
         Assert.Equal("collect 10 crates in one run", Host.Active<Text>("notificationText").text);
         Assert.True(Data.contractCrateValid && Data.contractValid);
-        Assert.Contains("\"contractValid\":true", Saved);
+        Assert.Contains("\"contractValid\":true", SaveFile);
         Do("wait 3.6");
         Assert.Null(Host.Active<Text>("notificationText"));
     }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -7,10 +6,6 @@ using Xunit;
 
 public class MenuTests : Play
 {
-    const string Hand = "Bip001/Bip001 Pelvis/Bip001 Spine/Bip001 R Clavicle/Bip001 R UpperArm/Bip001 R Forearm/Bip001 R Hand/";
-
-    string SaveFile => File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat"));
-
     /// <summary>The raw value of one key in the save file.</summary>
     string Saved(string key) => Regex.Match(SaveFile, "\"" + key + "\":(\"[^\"]*\"|[^,}]*)").Groups[1].Value;
 
@@ -97,12 +92,12 @@ public class MenuTests : Play
         Assert.True(Camp.reportSmgValid.activeSelf && !Camp.reportGunValid.activeSelf);
         Assert.Equal(("\"Two\"", "\"Smg\""), (Saved("reportCharacterCurrent"), Saved("reportWeaponCurrent")));
 
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Launch();
         Transform runner = Player.transform;
         Assert.True(runner.Find("Two").gameObject.activeSelf);
         Assert.False(runner.Find("Fox").gameObject.activeSelf || runner.Find("Red").gameObject.activeSelf);
-        Assert.True(runner.Find("Two/" + Hand + "Smg").gameObject.activeInHierarchy);
-        Assert.False(runner.Find("Two/" + Hand + "Gun").gameObject.activeSelf);
+        Assert.True(runner.Find("Two/" + Scenes.Hand + "/Smg").gameObject.activeInHierarchy);
+        Assert.False(runner.Find("Two/" + Scenes.Hand + "/Gun").gameObject.activeSelf);
         Assert.True(runner.Find("Two").GetComponent<Animator>().GetBool("Smg"));
     }
 
@@ -181,14 +176,10 @@ public class MenuTests : Play
         Assert.Contains("CampManager/volume: 0.25/1", shown);
         Assert.Equal(0.25f, AudioListener.volume);
         Assert.Equal(("false", "0.25"), (Saved("music"), Saved("volume")));
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
-        Assert.True(Player.readyToStart);
+        Launch();
         Assert.False(Game.musicManager.activeSelf);
 
-        Assert.Equal(0, Engine.Exceptions);
-        Engine.Reset();
-        Application.persistentDataPath = saveFolder;
-        Boot();
+        Restart();
         Assert.Equal(0.25f, AudioListener.volume);
         Do("tap music", "tap LaunchRun", "tap TutorialOff");
         Assert.True(Data.music);

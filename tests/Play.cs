@@ -43,9 +43,26 @@ public abstract class Play : IDisposable
     protected void StartRun()
     {
         Boot();
+        Launch();
+    }
+
+    /// <summary>From the camp: launches a run, closes the tutorial and waits until the runner is ready.</summary>
+    protected void Launch()
+    {
         Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
         Assert.True(Player.readyToStart);
     }
+
+    /// <summary>Quits the game, checking that no script threw, and starts it again on the same save.</summary>
+    protected string Restart()
+    {
+        Assert.Equal(0, Engine.Exceptions);
+        Engine.Reset();
+        Application.persistentDataPath = saveFolder;
+        return Boot();
+    }
+
+    protected string SaveFile => File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat"));
 
     /// <summary>Carries out host commands; returns what they printed.</summary>
     protected string Do(params string[] commands)

@@ -9,7 +9,7 @@ public class RunRuleTests : Play
     {
         Boot();
         Data.marketMedikit = 1;
-        Do("tap LaunchRun", "tap TutorialOff", "wait 1.2");
+        Launch();
         Place("Crate2", 2, Player.transform.position.z + 3);
         Place("Car", 2, Player.transform.position.z + 4.5f);
         Do("wait 0.3");

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -98,7 +97,7 @@ public class RunTests : Play
         Do("slide volume 0.3", "tap LaunchRun", "tap TutorialMessage", "tap TutorialMessage", "tap TutorialMessage");
         Assert.True(Data.tutorial);
         Assert.NotNull(Host.Active<Transform>("tutorialShowValid"));
-        Assert.Contains("\"tutorial\":true", File.ReadAllText(Path.Combine(saveFolder, "SaveGame.dat")));
+        Assert.Contains("\"tutorial\":true", SaveFile);
 
         Do("pause", "tap TutorialOff", "tap continueButton");
         Assert.Equal(0, Time.timeScale);
