@@ -17,10 +17,7 @@ public class RunTests : Play
     public void Job13_RunStart_ChosenCharacterAndWeaponThenTheEntryMakesItReady(string character, string weapon, bool music)
     {
         Boot();
-        Data.crate = 500;
-        Data.reportToolbox = Data.reportWeaponbox = 300;
-        Data.music = music;
-        Find<CampManager>("CampManager").UpdateDataCamp();
+        Set(d => { d.crate = 500; d.reportToolbox = d.reportWeaponbox = 300; d.music = music; });
         Do("tap report" + character + "Button", "tap report" + weapon + "Button", "tap marketWaterBuyButton", "tap LaunchRun");
 
         Assert.True(Player.player.activeSelf && Player.player.name == character);

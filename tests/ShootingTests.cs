@@ -23,8 +23,7 @@ public class ShootingTests : CombatPlay
         Assert.True(Runner.GetBool("Fire Death"));
 
         Assert.Contains("scene Camp", Do("wait 3"));
-        Data.reportWeaponbox = 200;
-        Find<CampManager>("CampManager").UpdateDataCamp();
+        Set(d => d.reportWeaponbox = 200);
         Assert.Contains("reportRifleButton is locked", Do("tap reportRifleButton", "tap reportShotgunButton", "tap LaunchRun", "tap TutorialOff", "wait 1.2"));
         SoldierManager soldier = Soldier(2, Ahead(44));
         soldier.life = 3;

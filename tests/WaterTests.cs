@@ -8,8 +8,7 @@ public class WaterTests : Play
     public void Job23_Water_HalfSpeedFor15SecondsThenUsableAgain()
     {
         Boot();
-        Data.crate = 1000;
-        Find<CampManager>("CampManager").UpdateDataCamp();
+        Set(d => d.crate = 1000);
         Do("tap marketWaterBuyButton", "tap marketWaterBuyButton", "tap LaunchRun", "tap TutorialOff", "wait 1.2", "tap waterButton");
 
         Assert.Equal(0.5f, Time.timeScale);
