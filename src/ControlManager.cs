@@ -46,8 +46,8 @@ public class ControlManager : MonoBehaviour
                 swipeDelta = (Vector2)Input.mousePosition - startTouch;
         }
 
-        //Check swipe distance
-        if (swipeDelta.magnitude > 1)
+        //Check swipe distance: a drag counts past 100 pixels, so a finger's jitter is no swipe
+        if (swipeDelta.magnitude > 100)
         {
             float x = swipeDelta.x;
             float y = swipeDelta.y;
