@@ -46,7 +46,7 @@ public class SoldierManager : MonoBehaviour
     void Update()
     {
         // Casts from 1 unit above the feet, 40 units toward negative Z, hitting only layer 8; a
-        // miss leaves playerInSight at its last value.
+        // miss clears playerInSight.
         if (Physics.Raycast(new Vector3(transform.position.x, transform.position.y + 1, transform.position.z), -Vector3.forward, out hit, 40, 1 << 8))
         {
             if (hit.collider.gameObject.tag == "Player")
@@ -60,6 +60,10 @@ public class SoldierManager : MonoBehaviour
             {
                 playerInSight = false;
             }
+        }
+        else
+        {
+            playerInSight = false;
         }
 
         if(!death && move)

@@ -58,6 +58,10 @@ public class SoldierManager1 : MonoBehaviour
                 playerInSight = false;
             }
         }
+        else
+        {
+            playerInSight = false;
+        }
 
         if(!death && move)
         {

@@ -47,5 +47,14 @@ public class EnemyTests : CombatPlay
         Do("wait 0.5");
         Assert.Equal(shotAt - 7.5f, bullet.transform.position.z, 1);
         Assert.True(!melee.move && melee.GetComponent<Animator>().GetBool("Attack") && Player.death);
+
+        Relaunch();
+        SoldierManager1 slasher = Enemy<SoldierManager1>("Soldier2", 2, Ahead(3.5f));
+        SoldierManager shooter = Soldier(2, Ahead(38));
+        Do("wait 0.05");
+        Assert.True(slasher.attacking && shooter.shooting);
+        Do("tap LeftButton", "wait 2.1");
+        Assert.False(slasher.playerInSight || slasher.attacking || Player.death);
+        Assert.False(shooter.playerInSight || shooter.shooting);
     }
 }
