@@ -81,6 +81,13 @@ public class RoadManager : MonoBehaviour {
             roadStart.SetActive(false);
         }
 
+        // While MoveRoad is closed it places nothing, so a repeat call then hides and renumbers
+        // no segment either.
+        if (nextRoadInstance)
+        {
+            return;
+        }
+
         // Loops through CheckNextRoad until the pick differs from the current road, so the same
         // segment object is never moved while it is still in use.
         nextRoadNumber = Random.Range(1, 6);
