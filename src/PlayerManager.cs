@@ -996,7 +996,7 @@ public class PlayerManager : MonoBehaviour
     /// </summary>
     public IEnumerator Jump()
     {
-        if (turn == false && jump == false && attack == false && death == false && readyToStart == true)
+        if (turn == false && jump == false && slide == false && attack == false && death == false && readyToStart == true)
         {
             jump = true;
             FootStepOff();
