@@ -359,6 +359,8 @@ public class GameManager : MonoBehaviour
         dataManager.reviveDifficulty = playerRunDifficulty;
         dataManager.Save();
 
+        // Water still on at the death slows no more than this run.
+        Time.timeScale = 1;
         SceneManager.LoadScene("Run");
     }
 
@@ -388,6 +390,8 @@ public class GameManager : MonoBehaviour
         // Waits for the fade animation before leaving for the camp scene.
         yield return new WaitForSeconds(2f);
 
+        // Water still on at the death slows no more than this run.
+        Time.timeScale = 1;
         SceneManager.LoadScene("Camp");
     }
 

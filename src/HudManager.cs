@@ -122,11 +122,11 @@ public class HudManager : MonoBehaviour
         continueButton.SetActive(false);
         gameManager.pause = false;
         AudioListener.volume = gameManager.dataManager.volume;
-        // Time resumes only if the tutorial is closed; otherwise TutorialOff restores the time
-        // scale.
+        // Time resumes only if the tutorial is closed, at half speed while water is on; otherwise
+        // TutorialOff restores the time scale.
         if (!tutorialWindow.activeSelf)
         {
-            Time.timeScale = 1;
+            Time.timeScale = gameManager.waterOn ? .5f : 1;
         }
     }
 

@@ -9,7 +9,7 @@ public class WaterTests : Play
     {
         Boot();
         Set(d => d.crate = 1000);
-        Do("tap marketWaterBuyButton", "tap marketWaterBuyButton", "tap LaunchRun", "tap TutorialOff", "wait 1.2", "tap waterButton");
+        Do("tap marketWaterBuyButton", "tap marketWaterBuyButton", "tap LaunchRun", "tap TutorialMessage", "tap TutorialOff", "wait 1.2", "tap waterButton");
 
         Assert.Equal(0.5f, Time.timeScale);
         Slider bar = Host.Active<Slider>("waterBar");
@@ -23,5 +23,13 @@ public class WaterTests : Play
         Do("wait 0.4");
         Assert.Equal(1, Time.timeScale);
         Assert.True(Host.Active<Button>("waterButton").interactable);
+
+        Do("tap waterButton", "pause", "tap continueButton");
+        Assert.Equal(0.5f, Time.timeScale);
+        Place("Car", 2, Player.transform.position.z + 2);
+        Assert.Contains("scene Camp", Do("wait 5"));
+        Do("tap LaunchRun", "wait 1.2");
+        Assert.Equal(1, Time.timeScale);
+        Assert.True(Player.readyToStart);
     }
 }
