@@ -79,7 +79,6 @@ public class Host
     /// <summary>A touch drag over three frames: down, moved 200 pixels, up.</summary>
     void Swipe(string direction)
     {
-        var start = new Vector2(540, 960);
         Vector2 move = direction switch
         {
             "left" => new Vector2(-200, 0),
@@ -93,6 +92,13 @@ public class Host
             output.WriteLine("swipe left, right, up or down");
             return;
         }
+        Drag(move);
+    }
+
+    /// <summary>A touch from the screen's middle, moved by move, over three frames.</summary>
+    public void Drag(Vector2 move)
+    {
+        var start = new Vector2(540, 960);
         foreach (var (position, phase) in new[] { (start, TouchPhase.Began), (start + move, TouchPhase.Moved), (start + move, TouchPhase.Ended) })
         {
             Input.touches = new[] { new Touch { position = position, phase = phase } };

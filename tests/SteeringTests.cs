@@ -13,12 +13,7 @@ public class SteeringTests : Play
         Do("wait 1.2", "swipe left", "wait 0.3");
         Assert.Equal(2, Player.playerPos);
         Assert.Equal(-2, Player.transform.position.x, 3);
-        foreach (var (x, phase) in new[] { (540, TouchPhase.Began), (542, TouchPhase.Moved), (542, TouchPhase.Ended) })
-        {
-            Input.touches = new[] { new Touch { position = new Vector2(x, 961), phase = phase } };
-            Engine.Step();
-        }
-        Input.touches = new Touch[0];
+        host.Drag(new Vector2(2, 1));
         Do("wait 0.3");
         Assert.Equal(2, Player.playerPos);
 
