@@ -177,7 +177,7 @@ public class CarBoss : MonoBehaviour
                 Instantiate(weaponFx, weaponFxPos.transform.position, Quaternion.identity, weaponFxPos.transform);
                 // Fixed height of 0.9, turned 180 degrees to face -Z, the way the sight rays
                 // point.
-                GameObject currentBullet = Instantiate(bullet, new Vector3(transform.position.x, 0.9f, weaponFxPos.transform.position.z), Quaternion.Euler(0, 180, 0));
+                Instantiate(bullet, new Vector3(transform.position.x, 0.9f, weaponFxPos.transform.position.z), Quaternion.Euler(0, 180, 0));
             }
 
             yield return new WaitForSeconds(1.5f);

@@ -21,12 +21,12 @@ public partial class ObstacleManager : MonoBehaviour
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_1") as GameObject;
                 // Lane offsets are -6, -2, +2 and +6 on x, so adjacent lanes are 4 units apart;
                 // changing one lane means changing it in both crate and bonus placement.
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x - 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x - 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
             else if (randomCrate < 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_2") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x - 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x - 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
         }
         else if (randomSpawn == 2)
@@ -35,12 +35,12 @@ public partial class ObstacleManager : MonoBehaviour
             if (randomCrate >= 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_1") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
             else if (randomCrate < 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_2") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
         }
         else if (randomSpawn == 3)
@@ -49,12 +49,12 @@ public partial class ObstacleManager : MonoBehaviour
             if (randomCrate >= 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_1") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
             else if (randomCrate < 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_2") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
         }
         else if (randomSpawn == 4)
@@ -63,12 +63,12 @@ public partial class ObstacleManager : MonoBehaviour
             if (randomCrate >= 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_1") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x + 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x + 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
             else if (randomCrate < 5)
             {
                 GameObject crate = Resources.Load("Game/Crate/CrateLine_2") as GameObject;
-                GameObject crateInstance = Instantiate(crate, new Vector3(spawn.position.x + 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
+                Instantiate(crate, new Vector3(spawn.position.x + 6, spawn.position.y, spawn.position.z + 20), Quaternion.Euler(0, 0, 0));
             }
         }
     }
@@ -96,22 +96,22 @@ public partial class ObstacleManager : MonoBehaviour
                     GameObject getBonus = Resources.Load("Game/Bonus/BackPack") as GameObject;
                     // Each pickup has its own rotation so its model faces the player; keep these
                     // Euler angles matched per prefab in every lane branch.
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
                 }
                 else if (randomBonus > 50 && randomBonus <= 70)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/AmmoBox") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
                 }
                 else if (randomBonus > 70 && randomBonus <= 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/EnergyDrink") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
                 }
                 else if (randomBonus > 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/Box") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
                 }
             }
             else if (randomSpawn == 2)
@@ -120,22 +120,22 @@ public partial class ObstacleManager : MonoBehaviour
                 if (randomBonus <= 50)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/BackPack") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
                 }
                 else if (randomBonus > 50 && randomBonus <= 70)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/AmmoBox") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
                 }
                 else if (randomBonus > 70 && randomBonus <= 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/EnergyDrink") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
                 }
                 else if (randomBonus > 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/Box") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x - 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
                 }
             }
             else if (randomSpawn == 3)
@@ -144,22 +144,22 @@ public partial class ObstacleManager : MonoBehaviour
                 if (randomBonus <= 50)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/BackPack") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
                 }
                 else if (randomBonus > 50 && randomBonus <= 70)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/AmmoBox") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
                 }
                 else if (randomBonus > 70 && randomBonus <= 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/EnergyDrink") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
                 }
                 else if (randomBonus > 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/Box") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 2, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
                 }
             }
             else if (randomSpawn == 4)
@@ -168,22 +168,22 @@ public partial class ObstacleManager : MonoBehaviour
                 if (randomBonus <= 50)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/BackPack") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 180, 0));
                 }
                 else if (randomBonus > 50 && randomBonus <= 70)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/AmmoBox") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 0));
                 }
                 else if (randomBonus > 70 && randomBonus <= 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/EnergyDrink") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(270, 0, 90));
                 }
                 else if (randomBonus > 90)
                 {
                     GameObject getBonus = Resources.Load("Game/Bonus/Box") as GameObject;
-                    GameObject bonus = Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
+                    Instantiate(getBonus, new Vector3(spawn.position.x + 6, spawn.position.y + 1, spawn.position.z - 25), Quaternion.Euler(0, 0, 0));
                 }
             }
         }

@@ -20,17 +20,17 @@ public partial class ObstacleManager : MonoBehaviour
 			// The outer lanes (-6 and +6) are raised 0.05 above spawn.position.y and the inner
 			// lanes are not. This holds in every branch, so a new lane layout should keep the same
 			// split.
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Range(1, 4) picks Dodge_1 to Dodge_3. If Resources.Load finds no asset, the "as
 			// GameObject" cast gives null and the Instantiate call that follows fails.
 			GameObject DODGE1 = Resources.Load("Game/Obstacle/Dodge/Idle/Dodge_" + UnityEngine.Random.Range(1, 4)) as GameObject;
 			// Dodge obstacles face 0 degrees about y, while blocks face 180. Changing this
 			// rotation turns the model around.
-			GameObject DODGE2 = Instantiate(DODGE1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DODGE1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DODGE3 = Resources.Load("Game/Obstacle/Dodge/Idle/Dodge_" + UnityEngine.Random.Range(1, 4)) as GameObject;
-			GameObject DODGE4 = Instantiate(DODGE3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DODGE3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			// Crate is called after the four obstacles are placed. The Move phases (3, 7, 8, 11)
 			// never call it, so those rows have no crate.
 			Crate();
@@ -38,16 +38,16 @@ public partial class ObstacleManager : MonoBehaviour
 		else if (spawnPhase == 2)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Phase 2 draws Destroy_1 to Destroy_10. Later idle phases move to higher ranges: 11
 			// to 20 in phase 6, 21 to 30 in phase 10, 31 to 40 in phase 14. Changing one range can
 			// make two phases share models.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(1, 11)) as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(1, 11)) as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 		else if (spawnPhase == 3)
@@ -56,170 +56,170 @@ public partial class ObstacleManager : MonoBehaviour
 			// Block_9. Block_10 is left out of the draw because it is always placed at the centre
 			// below.
 			GameObject BLOCK5 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK6 = Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// This path is the Move folder, not Idle. Destroy_N here and Destroy_N under Idle are
 			// separate assets, even though the number ranges are the same.
 			GameObject DESTROY5 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(1, 11)) as GameObject;
-			GameObject DESTROY6 = Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK7 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK8 = Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY7 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(1, 11)) as GameObject;
-			GameObject DESTROY8 = Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// The centre lane (x offset 0) is always filled with Move/Block_10 at plain spawn
 			// height. This is what makes a Move row five obstacles wide.
 			GameObject BLOCK9 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-			GameObject BLOCK10 = Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 		}
 		else if (spawnPhase == 4)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Phase 4 uses a single fixed model, Destroy_45, for both destroy lanes. No random
 			// pick is made, so both lanes always show the same obstacle.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_45") as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_45") as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 		else if(spawnPhase == 5)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Destroy_41 faces 0 degrees, like the dodge obstacles, not 180 like the other destroy
 			// models. Phases 9 (Destroy_42) and 13 (Destroy_43) do the same, so the rotation goes
 			// together with the model.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_41") as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_41") as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			Crate();
 		}
 		else if(spawnPhase == 6)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Range(11, 21) picks Destroy_11 to Destroy_20.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(11, 21)) as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(11, 21)) as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 		else if(spawnPhase == 7)
         {
 			GameObject BLOCK5 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK6 = Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Phase 7 is phase 3 with the destroy draw moved up to Move/Destroy_11 to 20.
 			GameObject DESTROY5 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(11, 21)) as GameObject;
-			GameObject DESTROY6 = Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK7 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK8 = Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY7 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(11, 21)) as GameObject;
-			GameObject DESTROY8 = Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK9 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-			GameObject BLOCK10 = Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 		}
 		else if(spawnPhase == 8)
         {
 			GameObject BLOCK5 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK6 = Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Phase 8 uses the fixed Move/Destroy_42 in both destroy lanes. It is a different
 			// asset from Idle/Destroy_42, which phase 9 uses.
 			GameObject DESTROY5 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_42") as GameObject;
-			GameObject DESTROY6 = Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK7 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK8 = Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY7 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_42") as GameObject;
-			GameObject DESTROY8 = Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK9 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-			GameObject BLOCK10 = Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 		}
 		else if(spawnPhase == 9)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Idle/Destroy_42 is placed facing 0 degrees. Move/Destroy_42 in phase 8 faces 180.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_42") as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_42") as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			Crate();
 		}
 		else if(spawnPhase == 10)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Range(21, 31) picks Destroy_21 to Destroy_30.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(21, 31)) as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(21, 31)) as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 		else if(spawnPhase == 11)
         {
 			GameObject BLOCK5 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK6 = Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK5, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Phase 11 is the Move layout with Move/Destroy_21 to 30.
 			GameObject DESTROY5 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(21, 31)) as GameObject;
-			GameObject DESTROY6 = Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY5, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK7 = Resources.Load("Game/Obstacle/Block/Move/Block_" + UnityEngine.Random.Range(1, 10)) as GameObject;
-			GameObject BLOCK8 = Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK7, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY7 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + UnityEngine.Random.Range(21, 31)) as GameObject;
-			GameObject DESTROY8 = Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY7, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK9 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-			GameObject BLOCK10 = Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK9, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 		}
 		else if(spawnPhase == 12)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Destroy_44 keeps the 180 facing, unlike 41, 42 and 43 in their idle phases.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_44") as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_44") as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 		else if(spawnPhase == 13)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Destroy_43 faces 0 degrees in both destroy lanes.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_43") as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_43") as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
 			Crate();
 		}
 		else if(spawnPhase == 14)
         {
 			GameObject BLOCK1 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK2 = Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK1, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			// Range(31, 41) picks Destroy_31 to Destroy_40. This stops just below the fixed models
 			// numbered 41 to 45 used by other phases, so raising the upper bound would pull those
 			// models into the random draw.
 			GameObject DESTROY1 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(31, 41)) as GameObject;
-			GameObject DESTROY2 = Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY1, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject BLOCK3 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + UnityEngine.Random.Range(1, 21)) as GameObject;
-			GameObject BLOCK4 = Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(BLOCK3, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			GameObject DESTROY3 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + UnityEngine.Random.Range(31, 41)) as GameObject;
-			GameObject DESTROY4 = Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+			Instantiate(DESTROY3, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
 			Crate();
 		}
 	}

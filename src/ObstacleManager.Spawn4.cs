@@ -19,16 +19,16 @@ public partial class ObstacleManager : MonoBehaviour
             // Instantiate then throws. Every number each range can produce needs a matching prefab
             // under Resources.
             GameObject A = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Range (1, 4) yields 1 to 3, so only Dodge_1 to Dodge_3 are used.
             GameObject D = Resources.Load("Game/Obstacle/Dodge/Idle/Dodge_" + Random.Range(1, 4)) as GameObject;
             // The dodge piece is the one spawned with rotation 0 instead of 180. Changing this
             // makes it face the same way as the blocks.
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             // Crate is called after the row is placed. Phases 3, 7, 8 and 11, the moving-block
             // rows, never call it.
             Crate();
@@ -36,14 +36,14 @@ public partial class ObstacleManager : MonoBehaviour
         else if (spawnPhase == 2)
         {
             GameObject A = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Range (1, 11) yields Destroy_1 to Destroy_10 from the idle set.
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + Random.Range(1, 11)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if (spawnPhase == 3)
@@ -56,59 +56,59 @@ public partial class ObstacleManager : MonoBehaviour
             // E1 ranges over 1 to 10 for the moving destroy set, one wider than the moving blocks.
             int E1 = Random.Range(1, 11);
             GameObject A = Resources.Load("Game/Obstacle/Block/Move/Block_" + A1) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Move/Block_" + B1) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Move/Block_" + C1) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + E1) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Move/Block_10 is kept out of the random range and always placed in a fifth, centre
             // position at x offset 0. This happens in every moving-block phase: 3, 7, 8 and 11.
             GameObject E = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
             // Unlike the outer lanes, the centre piece is not raised by 0.05.
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if (spawnPhase == 4)
         {
             GameObject D = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // A fixed prefab is used here instead of a random one. Phases 4, 5, 8, 9, 12 and 13
             // each pin a single destroy prefab numbered 41 to 45.
             GameObject G = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_45") as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if (spawnPhase == 5)
         {
             GameObject A = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // This fixed destroy piece, like those in phases 9 and 13, is spawned with rotation 0
             // rather than 180.
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_41") as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if (spawnPhase == 6)
         {
             GameObject D = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Range (11, 21) yields Destroy_11 to Destroy_20. It does not overlap the 1 to 10
             // range used in phase 2.
             GameObject G = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + Random.Range(11, 21)) as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if (spawnPhase == 7)
@@ -117,44 +117,44 @@ public partial class ObstacleManager : MonoBehaviour
             int B2 = Random.Range(1, 10);
             int C2 = Random.Range(1, 10);
             GameObject A = Resources.Load("Game/Obstacle/Block/Move/Block_" + A2) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Move/Block_" + B2) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Move/Block_" + C2) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Moving destroy pieces here come from 11 to 20. Phase 3 uses 1 to 10 and phase 11
             // uses 21 to 30.
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + Random.Range(11, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if (spawnPhase == 8)
         {
             GameObject A = Resources.Load("Game/Obstacle/Block/Move/Block_" + Random.Range(1, 10)) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Move/Block_" + Random.Range(1, 10)) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Move/Block_" + Random.Range(1, 10)) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Destroy_42 is loaded from the Move folder here and from the Idle folder in phase 9.
             // The two are separate prefabs that share a number.
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_42") as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if (spawnPhase == 9)
         {
             GameObject D = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject G = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_42") as GameObject;
             // This piece keeps rotation 0, matching phases 5 and 13.
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if (spawnPhase == 10)
@@ -163,13 +163,13 @@ public partial class ObstacleManager : MonoBehaviour
             // lane.
             int E5 = Random.Range(21, 31);
             GameObject D = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject G = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + E5) as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if (spawnPhase == 11)
@@ -181,26 +181,26 @@ public partial class ObstacleManager : MonoBehaviour
             // prefab in Destroy/Move.
             int E6 = Random.Range(21, 31);
             GameObject A = Resources.Load("Game/Obstacle/Block/Move/Block_" + A4) as GameObject;
-            GameObject ABlock = Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(A, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject B = Resources.Load("Game/Obstacle/Block/Move/Block_" + B4) as GameObject;
-            GameObject BBlock = Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(B, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject C = Resources.Load("Game/Obstacle/Block/Move/Block_" + C4) as GameObject;
-            GameObject CBlock = Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(C, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject D = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + E6) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if (spawnPhase == 12)
         {
             GameObject D = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject DBlock = Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(D, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject G = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_44") as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if (spawnPhase == 13)
@@ -208,13 +208,13 @@ public partial class ObstacleManager : MonoBehaviour
             // The locals here start at E because the names are only labels. Lane order is set by
             // the x offsets, not by the letters.
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject G = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject H = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_43") as GameObject;
-            GameObject HBlock = Object.Instantiate(H, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Object.Instantiate(H, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if (spawnPhase == 14)
@@ -225,13 +225,13 @@ public partial class ObstacleManager : MonoBehaviour
             // Random.Range is called once for each lane, so two lanes in a row may get the same
             // block prefab.
             GameObject E = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject EBlock = Object.Instantiate(E, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(E, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject F = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject FBlock = Object.Instantiate(F, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(F, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject G = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject GBlock = Object.Instantiate(G, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(G, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject H = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + E7) as GameObject;
-            GameObject HBlock = Object.Instantiate(H, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Object.Instantiate(H, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
     }

@@ -18,14 +18,14 @@ public partial class ObstacleManager : MonoBehaviour
             // Outer-lane cars sit 0.05 higher than the inner lanes, a small offset that every
             // phase keeps for the -6 and +6 lanes. Dodge cars are the only ones in this phase left
             // at rotation 0 instead of 180.
-            GameObject car01 = Instantiate(obj01, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj01, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             // Idle blocks are drawn from Block_1 to Block_20, because the bound 21 is exclusive.
             GameObject obj02 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car02 = Instantiate(obj02, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj02, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj03 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car03 = Instantiate(obj03, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj03, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj04 = Resources.Load("Game/Obstacle/Dodge/Idle/Dodge_" + Random.Range(1, 4)) as GameObject;
-            GameObject car04 = Instantiate(obj04, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj04, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             // Crate is called only in the phases whose cars are all idle. The moving phases 3, 7,
             // 8 and 11 skip it and place a fifth car in the centre lane instead.
             Crate();
@@ -35,13 +35,13 @@ public partial class ObstacleManager : MonoBehaviour
             // Destroy_1 to Destroy_10 form the first tier. Later phases step through 11 to 20, 21
             // to 30 and 31 to 40 with the same ten-wide ranges.
             GameObject obj11 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" + Random.Range(1, 11)) as GameObject;
-            GameObject car11 = Instantiate(obj11, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj11, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj12 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car12 = Instantiate(obj12, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj12, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj13 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car13 = Instantiate(obj13, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj13, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj14 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(1,11)) as GameObject;
-            GameObject car14 = Instantiate(obj14, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj14, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if(spawnPhase==3)//除ずされる車を動く
@@ -50,19 +50,19 @@ public partial class ObstacleManager : MonoBehaviour
             // ranges as the idle tier are used here, so each Destroy/Move index in the range needs
             // a matching prefab.
             GameObject obj21 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + Random.Range(1, 11)) as GameObject;
-            GameObject car21 = Instantiate(obj21, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj21, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // Moving blocks are drawn from Block_1 to Block_9 only, because Block_10 is kept for
             // the fixed centre-lane car below.
             GameObject obj22 = Resources.Load("Game/Obstacle/Block/Move/Block_" + Random.Range(1, 10)) as GameObject;
-            GameObject car22 = Instantiate(obj22, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj22, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj23 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car23 = Instantiate(obj23, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj23, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj24 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" + Random.Range(1, 11)) as GameObject;
-            GameObject car24 = Instantiate(obj24, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj24, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             // The centre lane (x offset 0) always gets Block_10 in the moving phases. This index
             // is outside the random 1 to 9 range above, so the side lanes can never roll it.
             GameObject obj25 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject car25 = Instantiate(obj25, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj25, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if(spawnPhase==4)
         {
@@ -70,13 +70,13 @@ public partial class ObstacleManager : MonoBehaviour
             // pick. Indices 41 to 45 are used only through these fixed loads in phases 4, 5, 8, 9,
             // 12 and 13.
             GameObject obj31 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_45") as GameObject;
-            GameObject car31 = Instantiate(obj31, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj31, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj32 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car32 = Instantiate(obj32, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj32, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj33 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car33 = Instantiate(obj33, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj33, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj34 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_45") as GameObject;
-            GameObject car34 = Instantiate(obj34, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj34, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if(spawnPhase==5)
@@ -84,116 +84,116 @@ public partial class ObstacleManager : MonoBehaviour
             GameObject obj41 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_41") as GameObject;
             // Phases 5, 9 and 13 place their fixed destroy cars at rotation 0, unlike the 180 used
             // for destroy cars elsewhere. Keep both outer lanes matching when editing.
-            GameObject car41 = Instantiate(obj41, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj41, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             GameObject obj42 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car42 = Instantiate(obj42, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj42, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj43 = Resources.Load("Game/Obstacle/Block/Idle/Block_" + Random.Range(1, 21)) as GameObject;
-            GameObject car43 = Instantiate(obj43, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj43, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj44 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_41") as GameObject;
-            GameObject car44 = Instantiate(obj44, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj44, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if(spawnPhase==6)
         {
             // This is the second destroy tier, Destroy_11 to Destroy_20.
             GameObject obj51 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(11,21)) as GameObject;
-            GameObject car51= Instantiate(obj51, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj51, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj52 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car52 = Instantiate(obj52, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj52, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj53 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car53 = Instantiate(obj53, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj53, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj54 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(11,21)) as GameObject;
-            GameObject car54 = Instantiate(obj54, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj54, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if(spawnPhase==7)
         {
             GameObject obj61 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" +Random.Range(11,21)) as GameObject;
-            GameObject car61 = Instantiate(obj61, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj61, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj62 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car62 = Instantiate(obj62, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj62, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj63 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car63 = Instantiate(obj63, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj63, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj64 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" +Random.Range(11,21)) as GameObject;
-            GameObject car64 = Instantiate(obj64, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj64, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj65 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject car65 = Instantiate(obj65, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj65, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if(spawnPhase==8)
         {
             // Destroy_42 is loaded from the Move folder here and from the Idle folder in phase 9,
             // so both folders must contain a prefab with this name.
             GameObject obj71 =  Resources.Load("Game/Obstacle/Destroy/Move/Destroy_42") as GameObject;
-            GameObject car71 = Instantiate(obj71, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj71, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj72 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car72 = Instantiate(obj72, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj72, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj73 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car73 = Instantiate(obj73, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj73, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj74 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_42") as GameObject;
-            GameObject car74 = Instantiate(obj74, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj74, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj75 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject car75 = Instantiate(obj75, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj75, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if(spawnPhase==9)
         {
             GameObject obj81 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_42") as GameObject;
-            GameObject car81 = Instantiate(obj81, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj81, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             GameObject obj82 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car82 = Instantiate(obj82, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj82, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj83 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car83 = Instantiate(obj83, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj83, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj84 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_42") as GameObject;
-            GameObject car84 = Instantiate(obj84, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj84, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if(spawnPhase==10)
         {
             // This is the third destroy tier, Destroy_21 to Destroy_30.
             GameObject obj91 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(21,31)) as GameObject;
-            GameObject car91 = Instantiate(obj91, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj91, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj92 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car92 = Instantiate(obj92, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj92, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj93 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car93 = Instantiate(obj93, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj93, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj94 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(21,31)) as GameObject;
-            GameObject car94 = Instantiate(obj94, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj94, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if(spawnPhase==11)
         {
             GameObject obj101 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" +Random.Range(21,31)) as GameObject;
-            GameObject car101 = Instantiate(obj101, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj101, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj102 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car102 = Instantiate(obj102, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj102, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj103 = Resources.Load("Game/Obstacle/Block/Move/Block_" +Random.Range(1,10)) as GameObject;
-            GameObject car103 = Instantiate(obj103, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj103, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj104 = Resources.Load("Game/Obstacle/Destroy/Move/Destroy_" +Random.Range(21,31)) as GameObject;
-            GameObject car104 = Instantiate(obj104, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj104, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj105 = Resources.Load("Game/Obstacle/Block/Move/Block_10") as GameObject;
-            GameObject car105 = Instantiate(obj105, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj105, new Vector3(spawn.position.x, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
         }
         else if(spawnPhase==12)
         {
             GameObject obj111 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_44") as GameObject;
-            GameObject car111 = Instantiate(obj111, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj111, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj112 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car112 = Instantiate(obj112, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj112, new Vector3(spawn.position.x - 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj113 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car113 = Instantiate(obj113, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj113, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj114 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_44") as GameObject;
-            GameObject car114 = Instantiate(obj114, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj114, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
         else if(spawnPhase==13)
         {
             GameObject obj121 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_43") as GameObject;
-            GameObject car121 = Instantiate(obj121, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj121, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             GameObject obj122 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car122 = Instantiate(obj122, new Vector3(spawn.position.x -2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj122, new Vector3(spawn.position.x -2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj123 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car123 = Instantiate(obj123, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj123, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj124 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_43") as GameObject;
-            GameObject car124 = Instantiate(obj124, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
+            Instantiate(obj124, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 0, 0));
             Crate();
         }
         else if(spawnPhase==14)
@@ -201,13 +201,13 @@ public partial class ObstacleManager : MonoBehaviour
             // This is the fourth and last destroy tier, Destroy_31 to Destroy_40. No phase after
             // 14 is handled.
             GameObject obj131 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(31,41)) as GameObject;
-            GameObject car131 = Instantiate(obj131, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj131, new Vector3(spawn.position.x - 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj132 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car132 = Instantiate(obj132, new Vector3(spawn.position.x -2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj132, new Vector3(spawn.position.x -2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj133 = Resources.Load("Game/Obstacle/Block/Idle/Block_" +Random.Range(1,21)) as GameObject;
-            GameObject car133 = Instantiate(obj133, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj133, new Vector3(spawn.position.x + 2, spawn.position.y, spawn.position.z), Quaternion.Euler(0, 180, 0));
             GameObject obj134 = Resources.Load("Game/Obstacle/Destroy/Idle/Destroy_" +Random.Range(31,41)) as GameObject;
-            GameObject car134 = Instantiate(obj134, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
+            Instantiate(obj134, new Vector3(spawn.position.x + 6, spawn.position.y + 0.05f, spawn.position.z), Quaternion.Euler(0, 180, 0));
             Crate();
         }
 

@@ -105,7 +105,7 @@ public class SoldierManager : MonoBehaviour
             Instantiate(weaponFx, weaponFxPos.transform.position, Quaternion.identity, weaponFxPos.transform);
 
             // The bullet flies at fixed height 1, turned 180 degrees about Y.
-            var bul = Instantiate(bullet, new Vector3(transform.position.x, 1, weaponFxPos.transform.position.z), Quaternion.Euler(0, 180, 0), null);
+            Instantiate(bullet, new Vector3(transform.position.x, 1, weaponFxPos.transform.position.z), Quaternion.Euler(0, 180, 0), null);
 
             yield return new WaitForSeconds(2);
 
