@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#pragma warning disable 0168
-#pragma warning disable 0219
-
 public partial class ObstacleManager : MonoBehaviour
 {
 	public void Start()
