@@ -62,7 +62,7 @@ public class GameManager : MonoBehaviour
 
         // Find returns null for an unknown name, so a character string with no matching child
         // makes gameObject throw here.
-        player = playerManager.transform.Find("" + characterCurrent).gameObject;
+        player = playerManager.transform.Find(characterCurrent).gameObject;
         body = playerManager.transform.Find(characterCurrent + "/Bip001/Bip001 Pelvis").gameObject;
         energyDrinkAura = playerManager.transform.Find(characterCurrent + "/EnergyDrinkAura").gameObject;
 

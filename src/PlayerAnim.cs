@@ -8,19 +8,19 @@ public class PlayerAnim : MonoBehaviour
     {
         // The Animator needs a bool parameter named exactly after the weapon string, or no weapon
         // pose is set.
-        GetComponent<Animator>().SetBool("" + gameManager.GetComponent<GameManager>().weapon + "", true);
+        GetComponent<Animator>().SetBool(gameManager.weapon, true);
     }
 
     public void Reload1()
     {
         // Called from animation events; the clip path depends on the weapon name, so each weapon
         // needs a Magazine and a Reload clip in its folder.
-        transform.parent.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Player/Weapon/" + gameManager.GetComponent<GameManager>().weapon + "/Magazine") as AudioClip);
+        transform.parent.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Player/Weapon/" + gameManager.weapon + "/Magazine") as AudioClip);
     }
 
     public void Reload2()
     {
-        transform.parent.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Player/Weapon/" + gameManager.GetComponent<GameManager>().weapon + "/Reload") as AudioClip);
+        transform.parent.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Player/Weapon/" + gameManager.weapon + "/Reload") as AudioClip);
     }
 
     /// <summary>

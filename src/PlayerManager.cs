@@ -472,7 +472,7 @@ public class PlayerManager : MonoBehaviour
                 // Crate1 adds 2 to the crate count and Crate2 adds 5. Score doubles or more while
                 // backPackOn is true: Crate1 gives 20, or 50 with the backpack, and Crate2 gives
                 // 50, or 100 with the backpack.
-                gameManager.GetComponent<GameManager>().CrateCount(2);
+                gameManager.CrateCount(2);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(50);
@@ -486,7 +486,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitFront.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(5);
+                gameManager.CrateCount(5);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(100);
@@ -557,7 +557,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitLeft.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(2);
+                gameManager.CrateCount(2);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(50);
@@ -571,7 +571,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitLeft.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(5);
+                gameManager.CrateCount(5);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(100);
@@ -632,7 +632,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitRight.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(2);
+                gameManager.CrateCount(2);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(50);
@@ -646,7 +646,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitRight.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(5);
+                gameManager.CrateCount(5);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(100);
@@ -709,7 +709,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitDiagonalLeft.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(2);
+                gameManager.CrateCount(2);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(50);
@@ -723,7 +723,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitDiagonalLeft.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(5);
+                gameManager.CrateCount(5);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(100);
@@ -784,7 +784,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitDiagonalRight.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(2);
+                gameManager.CrateCount(2);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(50);
@@ -798,7 +798,7 @@ public class PlayerManager : MonoBehaviour
             {
                 gameObject.GetComponent<AudioSource>().PlayOneShot(Resources.Load("Audio/Bonus/Crate") as AudioClip);
                 hitDiagonalRight.collider.gameObject.SetActive(false);
-                gameManager.GetComponent<GameManager>().CrateCount(5);
+                gameManager.CrateCount(5);
                 if (gameManager.backPackOn == true)
                 {
                     gameManager.PlayerScore(100);
