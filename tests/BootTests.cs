@@ -4,7 +4,7 @@ using Xunit;
 public class BootTests : Play
 {
     [Fact]
-    public void Job01_Boot_IntroLoadsCampAndKeepsTheStartingProfile()
+    public void Boot_IntroLoadsCampAndKeepsTheStartingProfile()
     {
         string shown = Boot() + Do("show");
 
@@ -16,7 +16,7 @@ public class BootTests : Play
     }
 
     [Fact]
-    public void Job01_Boot_ASecondStartLoadsWhatTheFirstSaved()
+    public void Boot_ASecondStartLoadsWhatTheFirstSaved()
     {
         Boot();
         Data.crate = 1500;
@@ -29,7 +29,7 @@ public class BootTests : Play
     }
 
     [Fact]
-    public void Job12_LaunchRun_LoadsRunWithTheTutorialThenTheRunnerMoves()
+    public void LaunchRun_LoadsRunWithTheTutorialThenTheRunnerMoves()
     {
         Boot();
         string shown = Do("tap LaunchRun", "show");

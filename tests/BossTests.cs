@@ -4,7 +4,7 @@ using Xunit;
 public class BossTests : CombatPlay
 {
     [Fact]
-    public void Job22_Boss_SpawnsAtDifficulty4StartsOnContactAttacksAndDiesFor500()
+    public void Boss_SpawnsAtDifficulty4StartsOnContactAttacksAndDiesFor500()
     {
         StartRun();
         ObstacleManager obstacles = Find<ObstacleManager>("ObstacleManager");

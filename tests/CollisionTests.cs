@@ -4,7 +4,7 @@ using Xunit;
 public class CollisionTests : CombatPlay
 {
     [Fact]
-    public void Job18_Collisions_EachObstacleKillsInItsWayAndTheEnergyDrinkSmashesThemForScore()
+    public void Collisions_EachObstacleKillsInItsWayAndTheEnergyDrinkSmashesThemForScore()
     {
         StartRun();
         Game.EnergyDrinkOn();

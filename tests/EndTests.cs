@@ -12,7 +12,7 @@ public class EndTests : Play
     }
 
     [Fact]
-    public void Job19_ReviveOrEnd_AMedikitReloadsTheRunFromItsSnapshotThenTheRunEnds()
+    public void ReviveOrEnd_AMedikitReloadsTheRunFromItsSnapshotThenTheRunEnds()
     {
         Boot();
         Set(d => d.crate = 2000);
@@ -41,7 +41,7 @@ public class EndTests : Play
     }
 
     [Fact]
-    public void Job19_ReviveOrEnd_WithoutAMedikitTheRunEndsAndOnlyABetterScoreIsKept()
+    public void ReviveOrEnd_WithoutAMedikitTheRunEndsAndOnlyABetterScoreIsKept()
     {
         Boot();
         Data.bestScore = 60;
@@ -61,7 +61,7 @@ public class EndTests : Play
     }
 
     [Fact]
-    public void Job25_ContractsAndReports_NotifiesEachPartAndTheContractIsDoneWithAllThree()
+    public void ContractsAndReports_NotifiesEachPartAndTheContractIsDoneWithAllThree()
     {
         Boot();
         Data.contractCrate = 10;

@@ -4,7 +4,7 @@ using Xunit;
 public class EnemyTests : CombatPlay
 {
     [Fact]
-    public void Job21_EnemiesAct_ZombiesWalkHoldAndVanishSoldiersAdvanceShootAndSlashShotsFly()
+    public void EnemiesAct_ZombiesWalkHoldAndVanishSoldiersAdvanceShootAndSlashShotsFly()
     {
         StartRun();
         ZombiManager walker = Zombi("Zombi", 2, Ahead(30));

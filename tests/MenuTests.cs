@@ -12,7 +12,7 @@ public class MenuTests : Play
     static bool Lit(Image star) => star.color.r == 255;
 
     [Fact]
-    public void Job02_CampScreen_ShowsEveryPartOfTheProfile()
+    public void CampScreen_ShowsEveryPartOfTheProfile()
     {
         Boot();
         Set(d =>
@@ -41,7 +41,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job03_ContractReward_GivesLevelBoxesRaisesTargetsAndClearsTheParts()
+    public void ContractReward_GivesLevelBoxesRaisesTargetsAndClearsTheParts()
     {
         Boot();
         Set(d => { d.contractLevel = 2; d.contractCrateValid = d.contractZombiValid = d.contractSoldierValid = d.contractValid = true; });
@@ -61,7 +61,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job04_ReportRewards_EachPendingRewardIsOneBoxThenTheButtonLocks()
+    public void ReportRewards_EachPendingRewardIsOneBoxThenTheButtonLocks()
     {
         Boot();
         Set(d => { d.reportCrateReward = 2; d.reportZombiReward = 1; });
@@ -80,7 +80,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job05_Equipment_TheSavedPickIsTheCharacterAndWeaponOfTheNextRun()
+    public void Equipment_TheSavedPickIsTheCharacterAndWeaponOfTheNextRun()
     {
         Boot();
         Set(d => { d.reportToolbox = 160; d.reportTwoValid = true; d.reportWeaponbox = 120; d.reportSmgValid = true; });
@@ -102,7 +102,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job06_Market_BuyingSpendsThePriceAndLocksWhatCratesNoLongerCover()
+    public void Market_BuyingSpendsThePriceAndLocksWhatCratesNoLongerCover()
     {
         Boot();
         Set(d => d.crate = 4000);
@@ -121,7 +121,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job07_Box_OpensARolledPrizeAndTheUnlockWindowThenCloses()
+    public void Box_OpensARolledPrizeAndTheUnlockWindowThenCloses()
     {
         Boot();
         Set(d => { d.marketBox = 2; d.reportToolbox = 149; });
@@ -147,7 +147,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job08_Upgrades_EachLevelAddsFiveSecondsAStarAndFiveHundredToThePrice()
+    public void Upgrades_EachLevelAddsFiveSecondsAStarAndFiveHundredToThePrice()
     {
         Boot();
         Set(d => d.crate = 2600);
@@ -168,7 +168,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job09_Settings_MusicAndVolumeAreSavedAndARunPlaysMusicOnlyWhenOn()
+    public void Settings_MusicAndVolumeAreSavedAndARunPlaysMusicOnlyWhenOn()
     {
         Boot();
         string shown = Do("tap music", "slide volume 0.25", "show");
@@ -189,7 +189,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job10_ResetProgress_WritesTheStartingProfileAndTheScreenFollows()
+    public void ResetProgress_WritesTheStartingProfileAndTheScreenFollows()
     {
         Boot();
         string start = SaveFile;
@@ -206,7 +206,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void Job11_RewardedAd_GivesFiveHundredCratesOnceAVisitThenTheFailedWindow()
+    public void RewardedAd_GivesFiveHundredCratesOnceAVisitThenTheFailedWindow()
     {
         Boot();
         string shown = Do("tap OpenAdRequestWindowPanel", "tap ShowAd", "show");

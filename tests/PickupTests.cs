@@ -5,7 +5,7 @@ using Xunit;
 public class PickupTests : Play
 {
     [Fact]
-    public void Job17_Pickups_CratesScoreThePowerUpsRunTheirBarsAndCountdowns()
+    public void Pickups_CratesScoreThePowerUpsRunTheirBarsAndCountdowns()
     {
         StartRun();
         float z = Player.transform.position.z;

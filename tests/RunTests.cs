@@ -14,7 +14,7 @@ public class RunTests : Play
     [Theory]
     [InlineData("Two", "Smg", true)]
     [InlineData("Red", "Rifle", false)]
-    public void Job13_RunStart_ChosenCharacterAndWeaponThenTheEntryMakesItReady(string character, string weapon, bool music)
+    public void RunStart_ChosenCharacterAndWeaponThenTheEntryMakesItReady(string character, string weapon, bool music)
     {
         Boot();
         Set(d => { d.crate = 500; d.reportToolbox = d.reportWeaponbox = 300; d.music = music; });
@@ -38,7 +38,7 @@ public class RunTests : Play
     }
 
     [Fact]
-    public void Job14_RunningAndRoads_MovesAtPlayerSpeedAndPlacesEachNextRoad()
+    public void RunningAndRoads_MovesAtPlayerSpeedAndPlacesEachNextRoad()
     {
         StartRun();
         float z = Player.transform.position.z;
@@ -59,7 +59,7 @@ public class RunTests : Play
     }
 
     [Fact]
-    public void Job16_Spawning_APauseThenRowsEvery50UnitsForTenSeconds()
+    public void Spawning_APauseThenRowsEvery50UnitsForTenSeconds()
     {
         StartRun();
         ObstacleManager om = Find<ObstacleManager>("ObstacleManager");
@@ -88,7 +88,7 @@ public class RunTests : Play
     }
 
     [Fact]
-    public void Job24_TutorialAndPause_DontShowAgainIsSavedAndPauseWaitsForContinue()
+    public void TutorialAndPause_DontShowAgainIsSavedAndPauseWaitsForContinue()
     {
         Boot();
         Do("slide volume 0.3", "tap LaunchRun", "tap TutorialMessage", "tap TutorialMessage", "tap TutorialMessage");
@@ -119,7 +119,7 @@ public class RunTests : Play
     }
 
     [Fact]
-    public void Job27_Scenery_GlowPropellerHelicopterAndCleanersAtWork()
+    public void Scenery_GlowPropellerHelicopterAndCleanersAtWork()
     {
         StartRun();
         GameObject glow = Scenes.Make("Glow");

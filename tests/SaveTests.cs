@@ -6,7 +6,7 @@ using Xunit;
 public class SaveTests : Play
 {
     [Fact]
-    public void Job26_SaveAndLoad_EverySavedFieldComesBack()
+    public void SaveAndLoad_EverySavedFieldComesBack()
     {
         DataManager first = new GameObject("DataManager").AddComponent<DataManager>();
         FieldInfo[] saved = typeof(DataManager).GetFields().Where(f => f.Name != "playOneTime").ToArray();

@@ -4,7 +4,7 @@ using Xunit;
 public class ShootingTests : CombatPlay
 {
     [Fact]
-    public void Job20_Shooting_TheGunWoundsOtherWeaponsKillTheFirstTargetAheadInEachLane()
+    public void Shooting_TheGunWoundsOtherWeaponsKillTheFirstTargetAheadInEachLane()
     {
         StartRun();
         ZombiManager near = Zombi("Zombi", 2, Ahead(22), 2), far = Zombi("Zombi", 2, Ahead(25));

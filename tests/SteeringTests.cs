@@ -4,7 +4,7 @@ using Xunit;
 public class SteeringTests : Play
 {
     [Fact]
-    public void Job15_Steering_SwipesTurnJumpAndSlideOnceTheRunnerIsReady()
+    public void Steering_SwipesTurnJumpAndSlideOnceTheRunnerIsReady()
     {
         Boot();
         Do("tap LaunchRun", "swipe left", "tap TutorialOff", "swipe left");
@@ -24,7 +24,7 @@ public class SteeringTests : Play
     }
 
     [Fact]
-    public void Job15_Steering_HudButtonsStopAtTheEdgesAndACarBumpSendsTheRunnerBack()
+    public void Steering_HudButtonsStopAtTheEdgesAndACarBumpSendsTheRunnerBack()
     {
         StartRun();
         Do("tap RightButton", "wait 0.3", "tap RightButton", "wait 0.3");

@@ -5,7 +5,7 @@ using Xunit;
 public class WaterTests : Play
 {
     [Fact]
-    public void Job23_Water_HalfSpeedFor15SecondsThenUsableAgain()
+    public void Water_HalfSpeedFor15SecondsThenUsableAgain()
     {
         Boot();
         Set(d => d.crate = 1000);
